@@ -1,0 +1,36 @@
+using UnityEngine;
+
+public class UtilitiesController : MonoBehaviour
+{
+    public static UtilitiesController instance;
+
+    public GameObject[] _ListObjTab;
+    public GameObject[] _listImgBtnNew;
+
+    private void Awake()
+    {
+        instance = this;
+    }
+
+    public void setTab(bool _isOn)
+    {
+        _ListObjTab[0].SetActive(_isOn);
+        _ListObjTab[1].SetActive(!_isOn);
+    }
+
+    public void LoadNew()
+    {
+        for (var i = 0; i < _listImgBtnNew.Length; i++)
+        {
+            _listImgBtnNew[i].SetActive(PanelMenuController.instance._IsShowNew && Data._PriceUtilities[i] < Data._CoinAll);
+        }
+    }
+
+    public void HideNew()
+    {
+        for (var i = 0; i < _listImgBtnNew.Length; i++)
+        {
+            _listImgBtnNew[i].SetActive(false);
+        }
+    }
+}

@@ -1,0 +1,12 @@
+// Plain stand-in for Unity's UI.
+namespace UnityEngine.UI;
+
+public class Text : MonoBehaviour
+{
+    public string text;
+}
+
+public class Image : MonoBehaviour
+{
+    public Sprite sprite;
+}
