@@ -25,8 +25,7 @@ public class AbilitiesController : MonoBehaviour
 
     public void LoadNew()
     {
-        PanelMenuController _PanelMenu = PanelMenuController.instance;
-        if (_PanelMenu._IsShowNew)
+        if (PanelMenuController.instance._IsShowNew)
         {
             if (Data._SumAbititi > 0)
             {
@@ -150,8 +149,7 @@ public class AbilitiesController : MonoBehaviour
 
         Data.SaveAbilities();
 
-        PannelStoreStateManager _panelStoreState = GameObject.Find("PanelStoreState").GetComponent<PannelStoreStateManager>();
-        _panelStoreState.setlbCoin(Data._CoinAll);
+        GameObject.Find("PanelStoreState").GetComponent<PannelStoreStateManager>().setlbCoin(Data._CoinAll);
         Data.SaveMoney();
         _ListTextPrice[index].text = Data._ValueAbilities[index] == 5 ? string.Empty : mang[Data._ValueAbilities[index]];
         ReloadNew();
