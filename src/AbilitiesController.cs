@@ -41,10 +41,10 @@ public class AbilitiesController : MonoBehaviour
             }
             for (var i = 0; i < Data._ValueAbilities.Length; i++)
             {
-                string[] mang = Data._PriceAbilities[i].Split('*');
+                string[] prices = Data._PriceAbilities[i].Split('*');
                 // The level check comes first so a maxed ability never indexes past the fifth
                 // price. The mark needs coins strictly above the price.
-                if (Data._ValueAbilities[i] < 5 && int.Parse(mang[Data._ValueAbilities[i]]) < Data._CoinAll)
+                if (Data._ValueAbilities[i] < 5 && int.Parse(prices[Data._ValueAbilities[i]]) < Data._CoinAll)
                 {
                     _listImgBtnNew[i].SetActive(true);
                 }
@@ -89,9 +89,9 @@ public class AbilitiesController : MonoBehaviour
                 _listImage[j + 1].sprite = _ListSpriteAbilities[1];
             }
 
-            string[] mang = Data._PriceAbilities[i].Split('*');
+            string[] prices = Data._PriceAbilities[i].Split('*');
             // Level 5 is the maximum, so no next price exists to show.
-            _ListTextPrice[i].text = Data._ValueAbilities[i] == 5 ? string.Empty : mang[Data._ValueAbilities[i]];
+            _ListTextPrice[i].text = Data._ValueAbilities[i] == 5 ? string.Empty : prices[Data._ValueAbilities[i]];
         }
     }
 
@@ -134,12 +134,12 @@ public class AbilitiesController : MonoBehaviour
         // Prices are '*'-separated, one per level, read at the current level before the increment;
         // the same array then gives the next price. E.g. "100*200*400*800*1600", level 2, 500
         // coins: pays 400, level 3, 100 coins left, shows 800.
-        string[] mang = Data._PriceAbilities[index].Split('*');
-        if (Data._CoinAll < int.Parse(mang[Data._ValueAbilities[index]]))
+        string[] prices = Data._PriceAbilities[index].Split('*');
+        if (Data._CoinAll < int.Parse(prices[Data._ValueAbilities[index]]))
         {
             return;
         }
-        Data._CoinAll -= int.Parse(mang[Data._ValueAbilities[index]]);
+        Data._CoinAll -= int.Parse(prices[Data._ValueAbilities[index]]);
 
         Data._ValueAbilities[index]++;
         Image[] _listImage = _ListObjImageAbilities[index].GetComponentsInChildren<Image>();
@@ -151,7 +151,7 @@ public class AbilitiesController : MonoBehaviour
 
         GameObject.Find("PanelStoreState").GetComponent<PannelStoreStateManager>().setlbCoin(Data._CoinAll);
         Data.SaveMoney();
-        _ListTextPrice[index].text = Data._ValueAbilities[index] == 5 ? string.Empty : mang[Data._ValueAbilities[index]];
+        _ListTextPrice[index].text = Data._ValueAbilities[index] == 5 ? string.Empty : prices[Data._ValueAbilities[index]];
         ReloadNew();
     }
 }
