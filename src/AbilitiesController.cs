@@ -27,12 +27,12 @@ public class AbilitiesController : MonoBehaviour
     {
         if (PanelMenuController.instance._IsShowNew)
         {
-            if (Data._SumAbititi > 0)
+            if (Data._SumAbilities > 0)
             {
                 _imgNew[0].SetActive(true);
                 _imgNew[1].SetActive(true);
-                _lbNew[0].text = Data._SumAbititi + "";
-                _lbNew[1].text = Data._SumAbititi + "";
+                _lbNew[0].text = Data._SumAbilities + "";
+                _lbNew[1].text = Data._SumAbilities + "";
             }
             else
             {
